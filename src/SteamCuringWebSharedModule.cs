@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.SteamCuring.Web;
+
+public class SteamCuringWebSharedModule : AbpModule
+{
+}
